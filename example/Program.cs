@@ -6,14 +6,14 @@ using GoogleMobileAds.Api;
 using UnityEngine;
 
 GameObject[] scene = {
-	Make("menu", typeof(Events), typeof(GoogleAnalytics), typeof(Iamatmainscene), typeof(AdMobPluginScript)),
-	Make("interstitial", typeof(SceneManager)),
-	Make("interstitial2", typeof(SceneManager2)),
-	Make("more", typeof(More)),
-	Make("back1", typeof(Renderer), typeof(backgame1button)),
-	Make("back2", typeof(Renderer), typeof(backgame2button)),
-	Make("back3", typeof(Renderer), typeof(backgame3button)),
-	Make("back4", typeof(Renderer), typeof(backgame4button)),
+	new GameObject("menu", typeof(Events), typeof(GoogleAnalytics), typeof(Iamatmainscene), typeof(AdMobPluginScript)),
+	new GameObject("interstitial", typeof(SceneManager)),
+	new GameObject("interstitial2", typeof(SceneManager2)),
+	new GameObject("more", typeof(More)),
+	new GameObject("back1", typeof(Renderer), typeof(backgame1button)),
+	new GameObject("back2", typeof(Renderer), typeof(backgame2button)),
+	new GameObject("back3", typeof(Renderer), typeof(backgame3button)),
+	new GameObject("back4", typeof(Renderer), typeof(backgame4button)),
 };
 // The clip is art the scene would hold: a blank placeholder.
 scene[0].GetComponent<Events>().bubblePop = new AudioClip { name = "bubblePop" };
@@ -38,13 +38,6 @@ while ((line = Console.ReadLine()) != null) {
 	else if (!target.SendMessage(message))
 		Console.WriteLine("No script of " + target.name + " has the message '" + message + "'");
 	Frame();
-}
-
-GameObject Make (string name, params Type[] scripts) {
-	GameObject gameObject = new GameObject(name);
-	foreach (Type script in scripts)
-		gameObject.AddComponent(script);
-	return gameObject;
 }
 
 // A frame: time moves on, the ad service answers, and every object gets Update.

@@ -20,8 +20,10 @@ namespace UnityEngine {
 		readonly List<Component> components = new List<Component>();
 		public readonly Transform transform = new Transform();
 
-		public GameObject (string name) {
+		public GameObject (string name, params Type[] componentTypes) {
 			this.name = name;
+			foreach (Type componentType in componentTypes)
+				AddComponent(componentType);
 		}
 
 		// As in Unity, the new component gets Awake, then OnEnable.
@@ -32,10 +34,6 @@ namespace UnityEngine {
 			Call(component, "Awake");
 			Call(component, "OnEnable");
 			return component;
-		}
-
-		public T AddComponent<T> () where T : Component {
-			return (T)AddComponent(typeof(T));
 		}
 
 		public T GetComponent<T> () where T : Component {

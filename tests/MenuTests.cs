@@ -32,13 +32,6 @@ public class MenuTests {
 			gameObject.SendMessage("Update");
 	}
 
-	static GameObject Scene (string name, params Type[] scripts) {
-		GameObject gameObject = new GameObject(name);
-		foreach (Type script in scripts)
-			gameObject.AddComponent(script);
-		return gameObject;
-	}
-
 	[Theory]
 	[InlineData("LoadGameBug", "9")]
 	[InlineData("LoadBack", "9")]
@@ -47,13 +40,13 @@ public class MenuTests {
 	[InlineData("LoadMore", "3")]
 	[InlineData("LoadScore", "Score")]
 	public void EventsSwitchScenes (string button, string level) {
-		GameObject menu = Scene("menu", typeof(Events));
+		GameObject menu = new GameObject("menu", typeof(Events));
 		Assert.Equal("Loaded level " + level + Environment.NewLine, Printed(() => menu.SendMessage(button)));
 	}
 
 	[Fact]
 	public void EventsOpenStorePages () {
-		GameObject menu = Scene("menu", typeof(Events));
+		GameObject menu = new GameObject("menu", typeof(Events));
 		string rate = Printed(() => menu.SendMessage("LoadRate"));
 		Assert.Equal(Printed(() => menu.SendMessage("LoadKidsfunnyfireworks")), rate);
 		Assert.StartsWith(Store, rate);
@@ -63,13 +56,13 @@ public class MenuTests {
 
 	[Fact]
 	public void EventsExitQuits () {
-		GameObject menu = Scene("menu", typeof(Events));
+		GameObject menu = new GameObject("menu", typeof(Events));
 		Assert.Equal("Quit" + Environment.NewLine, Printed(() => menu.SendMessage("LoadExit")));
 	}
 
 	[Fact]
 	public void EventsPlayBubblePopOnlyWhenAssigned () {
-		GameObject menu = Scene("menu", typeof(Events));
+		GameObject menu = new GameObject("menu", typeof(Events));
 		Assert.Equal("", Printed(() => menu.SendMessage("PlayBubblePop")));
 		menu.GetComponent<Events>().bubblePop = new AudioClip { name = "bubblePop" };
 		Assert.Equal("Played clip bubblePop at volume 1" + Environment.NewLine, Printed(() => menu.SendMessage("PlayBubblePop")));
@@ -81,7 +74,7 @@ public class MenuTests {
 	[InlineData(typeof(backgame3button), 3)]
 	[InlineData(typeof(backgame4button), 4)]
 	public void BackButtonsLoadTheirLevelAndColourOnHover (Type button, int level) {
-		GameObject back = Scene("back", typeof(Renderer), button);
+		GameObject back = new GameObject("back", typeof(Renderer), button);
 		Material material = back.GetComponent<Renderer>().material;
 		back.SendMessage("Start");
 		Assert.Equal("Loaded level " + level + Environment.NewLine, Printed(() => back.SendMessage("OnMouseDown")));
@@ -96,7 +89,7 @@ public class MenuTests {
 
 	[Fact]
 	public void MoreOpensDeveloperPageAndKeepsPulsing () {
-		GameObject more = Scene("more", typeof(More));
+		GameObject more = new GameObject("more", typeof(More));
 		Assert.Equal(Store + "developer?id=ELRETIX" + Environment.NewLine, Printed(() => more.SendMessage("OnMouseDown")));
 		Vector3 rest = more.transform.localScale;
 		bool[] resting = Enumerable.Range(0, 12).Select(_ => {
@@ -111,9 +104,9 @@ public class MenuTests {
 	[Fact]
 	public void MainSceneLogsScreenOnlyWithAnalytics () {
 		GoogleAnalytics.instance = null;
-		GameObject alone = Scene("menu", typeof(Iamatmainscene));
+		GameObject alone = new GameObject("menu", typeof(Iamatmainscene));
 		Assert.Equal("", Printed(() => alone.SendMessage("Start")));
-		GameObject menu = Scene("menu", typeof(GoogleAnalytics), typeof(Iamatmainscene));
+		GameObject menu = new GameObject("menu", typeof(GoogleAnalytics), typeof(Iamatmainscene));
 		Assert.Equal("Analytics logs screen: Kids Funny Fireworks" + Environment.NewLine, Printed(() => menu.SendMessage("Start")));
 	}
 
@@ -123,7 +116,7 @@ public class MenuTests {
 	[InlineData(new[] { "OnDisable" }, 0)]
 	public void BannerReportsLoadOncePerEnabledHandlers (string[] messages, int reports) {
 		Ad.DeliverPending();
-		GameObject menu = Scene("menu", typeof(AdMobPluginScript));
+		GameObject menu = new GameObject("menu", typeof(AdMobPluginScript));
 		foreach (string message in messages)
 			menu.SendMessage(message);
 		string printed = Printed(() => Frame(menu));
@@ -133,7 +126,7 @@ public class MenuTests {
 	[Fact]
 	public void InterstitialShowsOnceWhenLoadedThenIsDestroyed () {
 		SceneManager.showAd = SceneManager2.showAd = 0;
-		GameObject interstitial = Scene("interstitial", typeof(SceneManager));
+		GameObject interstitial = new GameObject("interstitial", typeof(SceneManager));
 		interstitial.SendMessage("Start");
 		Assert.Equal("", Printed(SceneManager.ShowAd));
 		Assert.Equal(0, SceneManager.showAd);
