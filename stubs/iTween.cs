@@ -6,8 +6,7 @@ using UnityEngine;
 public class iTween {
 	// The punch running on each object: when it started, how long it lasts, its size, and the
 	// scale it swings around.
-	static readonly Dictionary<GameObject, (float start, float time, Vector3 amount, Vector3 rest)> punches =
-		new Dictionary<GameObject, (float start, float time, Vector3 amount, Vector3 rest)>();
+	static readonly Dictionary<GameObject, (float start, float time, Vector3 amount, Vector3 rest)> punches = new();
 
 	// Swings the scale around the one it had by a decaying oscillation of size amount, for time
 	// seconds, then rests there again. A call while a punch runs on target leaves it running; one
