@@ -49,6 +49,13 @@ public class AdMobPluginScript : MonoBehaviour
         bannerView.AdClosed -= HandleAdClosed;
         bannerView.AdLeftApplication -= HandleAdLeftApplication;
     }
+
+    // Removes the banner with its object, so a reloaded scene does not stack another.
+    void OnDestroy()
+    {
+        bannerView.Destroy();
+    }
+
     public void HandleAdLoaded(object sender, EventArgs args)
     {
         MonoBehaviour.print("HandleAdLoaded event received.");

@@ -17,7 +17,7 @@ public class SceneManager2 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		// Every Start replaces the static interstitial with a newly loaded one.
+		// Every Start destroys the static interstitial and replaces it with a newly loaded one.
 		CreateAndLoadInterstitial();
 
 		
@@ -38,6 +38,11 @@ public class SceneManager2 : MonoBehaviour {
 	
 	public InterstitialAd CreateAndLoadInterstitial()
 	{
+		// Free the ad this one replaces, so an unshown one does not leak.
+		if (interstitial != null)
+		{
+			interstitial.Destroy();
+		}
 		// Initialize an InterstitialAd.
 		interstitial  = new InterstitialAd("YOUR_INTERSTITIAL_AD_UNIT_ID");
 		// Called when an ad request has successfully loaded.

@@ -74,6 +74,10 @@ namespace GoogleMobileAds.Api {
 		protected override void Shown () {
 			Console.WriteLine("Banner shows: " + size + " at " + position);
 		}
+
+		public void Destroy () {
+			Console.WriteLine("Banner removed");
+		}
 	}
 
 	public class InterstitialAd : Ad {
